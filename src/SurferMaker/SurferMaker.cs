@@ -63,7 +63,7 @@ namespace SurferMaker
             // Prints the name of the first fallback color file that CreateImage tries when the
             // given one fails to load.
             Console.WriteLine(colorFileName.Replace("rainbow", "rainbow12"));
-            // Any exception from drawing is swallowed here, so the clean-up below runs whether or
+            // Any exception from drawing is reported here, so the clean-up below runs whether or
             // not the image was produced.
             try
             {
@@ -75,10 +75,13 @@ namespace SurferMaker
                 else
                     Console.WriteLine("create failes!");
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                Console.WriteLine("create failes!");
+                Console.WriteLine(e.Message);
             }
+            // Quits the automation server before its grid file is deleted.
+            maker.Close();
             // The grid and its .png.gsr2 companion are named from the same path and image name
             // that MakeImage used, so these paths match the files it wrote.
             deleteFile(datFile);//删除临时dat文件
