@@ -302,10 +302,10 @@ namespace SurferMaker
             {
                 // Levels are 1-based while the loop counts from 0, hence i + 1; hiding each line,
                 // label and hachure leaves only the color fills visible.
-                ILevel l1 = contourMap.Levels.Item(i + 1);
-                l1.Line.Style = "Invisible";
-                l1.ShowLabel = false;
-                l1.ShowHach = false;
+                ILevel level = contourMap.Levels.Item(i + 1);
+                level.Line.Style = "Invisible";
+                level.ShowLabel = false;
+                level.ShowHach = false;
             }
             
 
