@@ -240,7 +240,6 @@ namespace SurferMaker
         //--------------------------------------------------
         public bool CreateImage(string grdFileName, string blnFileName, string colorFileName, string blnBlankFileName, string imagePath, string imageFileName, string imageTitle)
         {
-            bool result = true;
             IDocuments docs = app.Documents;
 
             //创建新的绘图文档
@@ -418,7 +417,7 @@ namespace SurferMaker
             plotDoc.Close(Surfer.SrfSaveTypes.srfSaveChangesNo, "");
 
             // Returns true whenever the method reaches its end; failures show up as exceptions.
-            return result;
+            return true;
 
 
         }
